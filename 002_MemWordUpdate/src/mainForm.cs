@@ -16,7 +16,7 @@ namespace MemWord_Update
         private System.Windows.Forms.ProgressBar proBar;
         private System.Windows.Forms.Label updateResult;
 
-        public PCWeb.UpdateResponse m_UpdateRes;
+        public MemWord.PCWeb.UpdateResponse m_UpdateRes;
         private string m_uid;
         private string m_ver;
         private string m_newVer;
@@ -191,7 +191,7 @@ namespace MemWord_Update
         {
             try
             {
-                PCWeb.PcServerBinding bind = new PCWeb.PcServerBinding();
+                MemWord.PCWeb.PcServerBinding bind = new MemWord.PCWeb.PcServerBinding();
 
                 m_UpdateRes = bind.CheckSoftUpdate(m_ver);
 

@@ -1,4 +1,4 @@
-namespace MemWord_Update.PCWeb {
+namespace MemWord.PCWeb {
     using System.Diagnostics;
     using System.Web.Services;
     using System.ComponentModel;

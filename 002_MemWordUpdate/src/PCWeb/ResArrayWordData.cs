@@ -4,7 +4,7 @@ using System.Web.Services.Protocols;
 using System;
 using System.Xml.Serialization;
 
-namespace MemWord_Update.PCWeb
+namespace MemWord.PCWeb
 {
 
 

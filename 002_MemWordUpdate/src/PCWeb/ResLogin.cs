@@ -1,4 +1,4 @@
-namespace MemWord_Update.PCWeb {
+namespace MemWord.PCWeb {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;

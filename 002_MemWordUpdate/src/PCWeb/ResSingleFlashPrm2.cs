@@ -1,6 +1,6 @@
 using System.CodeDom.Compiler;
 
-namespace MemWord_Update.PCWeb {
+namespace MemWord.PCWeb {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;

@@ -1,0 +1,54 @@
+namespace MemWord.PCWeb {
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    using System.Web.Services.Protocols;
+    using System.ComponentModel;
+    using System.CodeDom.Compiler;
+    
+    
+    /// <remarks/>
+    [SerializableAttribute()]
+    [GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
+    [SoapTypeAttribute(Namespace="urn:pcweb")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public class ResSingleBookSetup {
+        
+        private BookSetup SingleDataField;
+        
+        private string MessageField;
+        
+        private bool ResultField;
+        
+        /// <remarks/>
+        public BookSetup SingleData {
+            get {
+                return this.SingleDataField;
+            }
+            set {
+                this.SingleDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Message {
+            get {
+                return this.MessageField;
+            }
+            set {
+                this.MessageField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool Result {
+            get {
+                return this.ResultField;
+            }
+            set {
+                this.ResultField = value;
+            }
+        }
+    }
+}

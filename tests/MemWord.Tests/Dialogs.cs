@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace MemWord.Tests
+{
+    /// <summary>
+    /// Answers the message boxes that the code under test shows, in turn with the given answers
+    /// (then OK), and keeps their texts.
+    /// </summary>
+    sealed class Dialogs : IDisposable
+    {
+        static readonly FieldInfo TextField = typeof(Form).Assembly
+            .GetType("System.Windows.Forms.MessageBox+MessageBoxForm")
+            .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        readonly List<string> texts = new List<string>();
+        readonly Queue<DialogResult> answers;
+        readonly HashSet<Form> seen = new HashSet<Form>();
+        volatile bool stop;
+
+        public Dialogs(params DialogResult[] answers)
+        {
+            this.answers = new Queue<DialogResult>(answers);
+            new Thread(Watch) { IsBackground = true }.Start();
+        }
+
+        public string[] Texts
+        {
+            get { lock (texts) return texts.ToArray(); }
+        }
+
+        void Watch()
+        {
+            while (!stop)
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (form.GetType().Name == "MessageBoxForm" && form.IsHandleCreated && form.Visible && seen.Add(form))
+                    {
+                        lock (texts) texts.Add((string)TextField.GetValue(form));
+                        DialogResult answer = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
+                        form.BeginInvoke((Action)(() => form.DialogResult = answer));
+                    }
+                }
+                Thread.Sleep(50);
+            }
+        }
+
+        public void Dispose()
+        {
+            stop = true;
+        }
+    }
+}
