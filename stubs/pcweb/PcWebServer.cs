@@ -107,21 +107,6 @@ namespace PcWeb
             response.OutputStream.Write(content, 0, content.Length);
         }
 
-        XElement Call(string operation, Dictionary<string, object> args)
-        {
-            switch (operation)
-            {
-                case "CheckSoftUpdate":
-                    return CheckSoftUpdate((string)args["softversion"]);
-            }
-            return Fail("ResSingleString", "不支持的操作：" + operation);
-        }
-
-        static XElement Fail(string type, string message)
-        {
-            return Soap.Struct(type, "Message", message, "Result", false);
-        }
-
         /// <summary>
         /// Up to date, a patch for an older version of the latest major version, or the full
         /// installer for anything older; a version it can't read is refused.
