@@ -55,10 +55,10 @@ namespace MemWord
 
             //制作卡片窗体
             this.m_CardDlg.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            // MdiParent requires IsMdiContainer, which InitializeComponent sets, and it makes the
-            // card form non-top-level. Without it, assigning Parent below would throw, since a
-            // top-level form cannot be added to a panel.
-            this.m_CardDlg.MdiParent = this;
+            // The card form must not be top-level, or assigning Parent below would throw, since a
+            // top-level form cannot be added to a panel. (Making it an MDI child for that, as on
+            // Windows, makes Mono refuse the Parent instead.)
+            this.m_CardDlg.TopLevel = false;
             this.m_CardDlg.Parent = this.panel1;
             this.m_CardDlg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.m_CardDlg.Show();

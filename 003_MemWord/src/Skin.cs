@@ -34,13 +34,14 @@ namespace MemWord
             return Blank();
         }
 
-        /// <summary>A blank placeholder image.</summary>
+        /// <summary>A blank placeholder image, framed so that it can be told from its background.</summary>
         public static Bitmap Blank()
         {
             Bitmap bmp = new Bitmap(24, 24);
             using (Graphics g = Graphics.FromImage(bmp))
             {
                 g.Clear(Color.Gainsboro);
+                g.DrawRectangle(Pens.DarkGray, 0, 0, 23, 23);
             }
             return bmp;
         }

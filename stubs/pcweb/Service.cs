@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -12,6 +13,9 @@ namespace PcWeb
         static readonly Dictionary<string, string> Returns = new Dictionary<string, string>
         {
             { "GetBookList", "ResArrayBookInfo" },
+            { "GetWordInfoList", "ResArrayWordInfo" },
+            { "GetWordDataList", "ResArrayWordData" },
+            { "QueryWordData", "ResSingleWordData" },
         };
 
         readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
@@ -52,6 +56,21 @@ namespace PcWeb
                 case "DeleteBook":
                     book.Remove();
                     return Done("");
+                case "GetWordInfoList":
+                    return WordInfoList(book, (string)args["isstudied"] == "1", int.Parse((string)args["perpage"]), int.Parse((string)args["page"]),
+                        (string)args["firstday"], (string)args["lastday"]);
+                case "GetWordDataList":
+                    string ids = ((string)args["wordidlist"]).Split('&').First(p => p.StartsWith("id=")).Substring(3);
+                    return Soap.Struct("ResArrayWordData", "ArrayData", Soap.Array("WordData", ids.Split('|').Select(id =>
+                        book.Elements("w").FirstOrDefault(w => (string)w.Attribute("id") == id)).Where(w => w != null).Select(WordData)),
+                        "Message", "", "Result", true);
+                case "QueryWordData":
+                    XElement found = book.Elements("w").FirstOrDefault(w => (string)w.Attribute("word") == (string)args["word"]);
+                    return found == null ? Fail(type, "课本中没有这个单词")
+                        : Soap.Struct("ResSingleWordData", "SingleData", WordData(found), "Message", "", "Result", true);
+                case "SelfBookAddWord":
+                case "SelfBookModifyWord":
+                    return SelfBookWord(book, operation == "SelfBookAddWord", args);
             }
             return Fail(type, "不支持的操作：" + operation);
         }
@@ -64,6 +83,86 @@ namespace PcWeb
         static XElement Done(string value)
         {
             return Soap.Struct("ResSingleString", "SingleData", value, "Message", "", "Result", true);
+        }
+
+        /// <summary>When the word was last studied, or null: a date, or seconds before the server started.</summary>
+        DateTime? LastStudy(XElement w)
+        {
+            string last = (string)w.Attribute("last");
+            double ago;
+            if (last == null)
+            {
+                return null;
+            }
+            return double.TryParse(last, NumberStyles.Float, CultureInfo.InvariantCulture, out ago) ? started.AddSeconds(-ago) : DateTime.Parse(last, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// One page of the book's words, or of its studied words last studied from firstday to
+        /// lastday (yyyy-MM-dd, either may be empty); none gives no array.
+        /// </summary>
+        XElement WordInfoList(XElement book, bool studied, int perpage, int page, string firstday, string lastday)
+        {
+            DateTime from = firstday == "" ? DateTime.MinValue : DateTime.Parse(firstday, CultureInfo.InvariantCulture);
+            DateTime to = lastday == "" ? DateTime.MaxValue : DateTime.Parse(lastday, CultureInfo.InvariantCulture).AddDays(1);
+            List<XElement> words = book.Elements("w").Where(w => !studied || (LastStudy(w) >= from && LastStudy(w) < to)).ToList();
+            perpage = Math.Max(1, perpage);
+            int totalpage = (words.Count + perpage - 1) / perpage;
+            List<XElement> rows = words.Skip((Math.Min(Math.Max(1, page), totalpage) - 1) * perpage).Take(perpage).Select(w =>
+            {
+                DateTime? last = LastStudy(w);
+                return Soap.Struct("WordInfo",
+                    "wordid", int.Parse((string)w.Attribute("id")),
+                    "isstudied", last == null ? "否" : "是",
+                    "word", (string)w.Attribute("word"),
+                    "timediff", last == null ? 0 : (int)(DateTime.Now - last.Value).TotalSeconds,
+                    "totalpage", totalpage,
+                    "lasttime", last == null ? 0 : (long)(last.Value.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds,
+                    "level", (string)w.Attribute("level") ?? "");
+            }).ToList();
+            return Soap.Struct("ResArrayWordInfo", "ArrayData", rows.Count == 0 ? null : Soap.Array("WordInfo", rows), "Message", "", "Result", true);
+        }
+
+        XElement WordData(XElement w)
+        {
+            string mp3 = (string)w.Attribute("mp3");
+            return Soap.Struct("WordData",
+                "wordid", int.Parse((string)w.Attribute("id")),
+                "word", (string)w.Attribute("word"),
+                "mp3url", mp3 == null ? "" : baseUrl + "mp3/" + mp3,
+                "Ephonetic", (string)w.Attribute("ep"),
+                "Aphonetic", (string)w.Attribute("ap") ?? (string)w.Attribute("ep"),
+                "mean", (string)w.Attribute("mean"),
+                "help", "");
+        }
+
+        /// <summary>Adds a word to the self-made book ("-2") or changes one of its words.</summary>
+        XElement SelfBookWord(XElement book, bool add, Dictionary<string, object> args)
+        {
+            string word = ((string)args["word"] ?? "").Trim();
+            XElement w = book.Elements("w").FirstOrDefault(e => (string)e.Attribute("word") == word);
+            if ((string)book.Attribute("id") != "-2")
+            {
+                return Fail("ResSingleString", "只能修改生词本中的单词");
+            }
+            if (word == "")
+            {
+                return Fail("ResSingleString", "单词不能为空");
+            }
+            if (add == (w != null))
+            {
+                return Fail("ResSingleString", add ? "生词本中已有这个单词" : "生词本中没有这个单词");
+            }
+            if (add)
+            {
+                int id = data.Descendants("w").Max(e => (int)e.Attribute("id")) + 1;
+                w = new XElement("w", new XAttribute("id", id), new XAttribute("word", word));
+                book.Add(w);
+            }
+            w.SetAttributeValue("ep", (string)args["Ephonetic"]);
+            w.SetAttributeValue("ap", (string)args["Aphonetic"]);
+            w.SetAttributeValue("mean", (string)args["mean"]);
+            return Done((string)w.Attribute("id"));
         }
 
         /// <summary>A new session for the user whose name and password fit.</summary>

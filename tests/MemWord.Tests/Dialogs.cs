@@ -9,7 +9,8 @@ namespace MemWord.Tests
 {
     /// <summary>
     /// Answers the message boxes that the code under test shows, in turn with the given answers
-    /// (then OK), and keeps their texts.
+    /// (then OK), and keeps their texts; works any other window that opens, by the name of its
+    /// type, as the test says, on the window's thread.
     /// </summary>
     sealed class Dialogs : IDisposable
     {
@@ -20,12 +21,20 @@ namespace MemWord.Tests
         readonly List<string> texts = new List<string>();
         readonly Queue<DialogResult> answers;
         readonly HashSet<Form> seen = new HashSet<Form>();
+        readonly Dictionary<string, Action<Form>> handlers = new Dictionary<string, Action<Form>>();
         volatile bool stop;
 
         public Dialogs(params DialogResult[] answers)
         {
             this.answers = new Queue<DialogResult>(answers);
             new Thread(Watch) { IsBackground = true }.Start();
+        }
+
+        /// <summary>What to do with a window of the named type when it opens.</summary>
+        public Dialogs On(string type, Action<Form> handler)
+        {
+            handlers[type] = handler;
+            return this;
         }
 
         public string[] Texts
@@ -39,11 +48,22 @@ namespace MemWord.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (form.GetType().Name == "MessageBoxForm" && form.IsHandleCreated && form.Visible && seen.Add(form))
+                    Action<Form> handler;
+                    if (!form.IsHandleCreated || !form.Visible || seen.Contains(form))
                     {
+                        continue;
+                    }
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        seen.Add(form);
                         lock (texts) texts.Add((string)TextField.GetValue(form));
                         DialogResult answer = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
                         form.BeginInvoke((Action)(() => form.DialogResult = answer));
+                    }
+                    else if (handlers.TryGetValue(form.GetType().Name, out handler))
+                    {
+                        seen.Add(form);
+                        form.BeginInvoke(handler, form);
                     }
                 }
                 Thread.Sleep(50);

@@ -1,3 +1,4 @@
+extern alias updater;
 using System;
 using System.Configuration;
 using System.IO;
@@ -28,7 +29,7 @@ namespace MemWord.Tests
             }
             server = new PcWebServer(Url, Path.Combine(Dir, "pcweb.xml"), Path.Combine(Dir, "files"));
             server.Start();
-            foreach (Assembly program in new[] { typeof(MemWord_Update.mainForm).Assembly, typeof(MemWord.MainForm).Assembly })
+            foreach (Assembly program in new[] { typeof(updater::MemWord_Update.mainForm).Assembly, typeof(MemWord.MainForm).Assembly })
             {
                 SettingsBase settings = (SettingsBase)program.GetType("MemWord_Update.Properties.Settings").GetProperty("Default").GetValue(null);
                 settings["BeldeTia_PCweb_pcwebService"] = Url + "pcweb.php";

@@ -67,6 +67,12 @@ namespace MemWord.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Moves the focus off the named control of the form.</summary>
+        public static void Leave(object form, string control)
+        {
+            Call(Get<Control>(form, control), "OnLeave", EventArgs.Empty);
+        }
+
         /// <summary>Types the text into the named box of the form.</summary>
         public static void Type(object form, string box, string text)
         {

@@ -1,10 +1,11 @@
+extern alias updater;
 using System;
 using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Http;
-using MemWord_Update;
+using updater::Http;
+using updater::MemWord_Update;
 using Xunit;
 
 namespace MemWord.Tests
