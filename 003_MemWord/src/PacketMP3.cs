@@ -225,7 +225,9 @@ namespace MemWord
                     {
                         // Missing parts are skipped with only a trace line, so the audio no longer
                         // matches the lyric times computed from m_TotalTime.
-                        if (!File.Exists(part))
+                        // Checked as a full path: Mono maps the backslashes of a relative one
+                        // for opening a file but not for File.Exists.
+                        if (!File.Exists(Path.GetFullPath(part)))
                         {
                             Trace.WriteLine("missing: " + part);
                             continue;
@@ -448,7 +450,9 @@ namespace MemWord
                         Trace.WriteLine(m_sps.Item(i).GetDescription(0));
                     }
                 }
-                Marshal.ReleaseComObject(v);
+                // Only a COM voice is released; the speech stand-in here is a managed object.
+                if (Marshal.IsComObject(v))
+                    Marshal.ReleaseComObject(v);
             }
             catch (Exception e)
             {

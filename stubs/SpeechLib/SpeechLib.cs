@@ -48,9 +48,10 @@ namespace SpeechLib
 
         internal string FileName { get; private set; }
 
+        /// <summary>Takes a Windows path, as SAPI does: its backslashes become slashes for espeak-ng.</summary>
         public void Open(string FileName, SpeechStreamFileMode FileMode, bool DoEvents)
         {
-            this.FileName = FileName;
+            this.FileName = FileName.Replace('\\', '/');
         }
 
         public void Close()
