@@ -644,7 +644,7 @@ namespace MemWord
             panel1.Controls.Add(panel2);
             panel1.Location = new Point(69, 9);
             panel1.Name = "panel1";
-            panel1.Size = new Size(656, 370);
+            panel1.Size = new Size(656, 415);
             panel1.TabIndex = 48;
             // 
             // panel4
@@ -662,11 +662,9 @@ namespace MemWord
             panel4.Controls.Add(checkB);
             panel4.Controls.Add(picSpell);
             panel4.Controls.Add(checkC);
-            panel4.Location = new Point(3, 266);
+            panel4.Dock = DockStyle.Fill;
             panel4.Name = "panel4";
-            panel4.Size = new Size(280, 49);
             panel4.TabIndex = 2;
-            panel4.Visible = false;
             // 
             // panel3
             // 
@@ -691,7 +689,7 @@ namespace MemWord
             panel2.Controls.Add(label7);
             panel2.Controls.Add(bookWordsNum);
             panel2.Controls.Add(label3);
-            panel2.Location = new Point(0, 129);
+            panel2.Dock = DockStyle.Top;
             panel2.Name = "panel2";
             panel2.Size = new Size(656, 46);
             panel2.TabIndex = 0;
@@ -1013,7 +1011,8 @@ namespace MemWord
         {
             int i;
             int wordCount = int.Parse(this.bookWordsNum.Text);//总数
-            if (!int.TryParse(this.learnPerDay.Text, out i))//每天学习
+            // A quota of 0 or less is no number of words either; it would divide by zero below.
+            if (!int.TryParse(this.learnPerDay.Text, out i) || i <= 0)//每天学习
             {
                 if (e.KeyValue != 46 || e.KeyValue != 8)
                 {

@@ -16,7 +16,11 @@ namespace PcWeb
             { "GetWordInfoList", "ResArrayWordInfo" },
             { "GetWordDataList", "ResArrayWordData" },
             { "QueryWordData", "ResSingleWordData" },
+            { "GetBookSetup", "ResSingleBookSetup" },
         };
+
+        // A book's settings: the user's choices that SetBookSetup keeps and ClearStudy resets.
+        static readonly string[] Settings = { "pernum", "wordorder", "isscan", "isspell", "islisten", "scanhave", "spellhave", "listenhave", "sqtimer" };
 
         readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
 
@@ -68,6 +72,34 @@ namespace PcWeb
                     XElement found = book.Elements("w").FirstOrDefault(w => (string)w.Attribute("word") == (string)args["word"]);
                     return found == null ? Fail(type, "课本中没有这个单词")
                         : Soap.Struct("ResSingleWordData", "SingleData", WordData(found), "Message", "", "Result", true);
+                case "GetBookSetup":
+                    return Soap.Struct("ResSingleBookSetup", "SingleData", Soap.Struct("BookSetup", new object[] {
+                        "bookid", (string)book.Attribute("id"), "count", book.Elements("w").Count().ToString(), "type", (string)book.Attribute("type") }
+                        .Concat(Settings.SelectMany(a => new object[] { a, (string)book.Attribute(a) })).ToArray()),
+                        "Message", "", "Result", true);
+                case "SetBookSetup":
+                    Dictionary<string, object> sent = (Dictionary<string, object>)args["book"];
+                    book = user.Elements("book").FirstOrDefault(b => sent.ContainsKey("bookid") && (string)b.Attribute("id") == (string)sent["bookid"]);
+                    if (book == null)
+                    {
+                        return Fail(type, "没有这本课本");
+                    }
+                    foreach (string a in Settings.Where(a => sent.ContainsKey(a) && sent[a] != null))
+                    {
+                        book.SetAttributeValue(a, (string)sent[a]);
+                    }
+                    return Done("");
+                case "ClearStudy":
+                    foreach (XElement w in book.Elements("w"))
+                    {
+                        w.SetAttributeValue("last", null);
+                        w.SetAttributeValue("level", null);
+                    }
+                    foreach (string a in Settings)
+                    {
+                        book.SetAttributeValue(a, (string)data.Element("defaults").Attribute(a));
+                    }
+                    return Done("");
                 case "SelfBookAddWord":
                 case "SelfBookModifyWord":
                     return SelfBookWord(book, operation == "SelfBookAddWord", args);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -21,7 +22,7 @@ namespace MemWord.Tests
         readonly List<string> texts = new List<string>();
         readonly Queue<DialogResult> answers;
         readonly HashSet<Form> seen = new HashSet<Form>();
-        readonly Dictionary<string, Action<Form>> handlers = new Dictionary<string, Action<Form>>();
+        readonly ConcurrentDictionary<string, Action<Form>> handlers = new ConcurrentDictionary<string, Action<Form>>();
         volatile bool stop;
 
         public Dialogs(params DialogResult[] answers)
@@ -46,10 +47,19 @@ namespace MemWord.Tests
         {
             while (!stop)
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                Form[] forms;
+                try
+                {
+                    forms = Application.OpenForms.Cast<Form>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                    continue;
+                }
+                foreach (Form form in forms)
                 {
                     Action<Form> handler;
-                    if (!form.IsHandleCreated || !form.Visible || seen.Contains(form))
+                    if (form == null || !form.IsHandleCreated || !form.Visible || seen.Contains(form))
                     {
                         continue;
                     }

@@ -79,6 +79,13 @@ namespace MemWord.Tests
             Get<Control>(form, box).Text = text;
         }
 
+        /// <summary>Types the text into the named box of the form, ending with a key's release.</summary>
+        public static void TypeKeys(object form, string box, string text)
+        {
+            Type(form, box, text);
+            Call(Get<Control>(form, box), "OnKeyUp", new KeyEventArgs(Keys.D0));
+        }
+
         /// <summary>Signs the demo user in through the sign-in window, as the program starts, on a fresh stand-in server.</summary>
         public static void SignIn()
         {
