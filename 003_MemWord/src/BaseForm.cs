@@ -72,6 +72,7 @@ namespace MemWord
             // 
             // btnClose
             // 
+            this.btnClose.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnClose.ButtonText = "×";
             this.btnClose.ForeColor = Color.White;
             this.btnClose.Location = new Point(369, 0);

@@ -17,6 +17,8 @@ namespace PcWeb
             { "GetWordDataList", "ResArrayWordData" },
             { "QueryWordData", "ResSingleWordData" },
             { "GetBookSetup", "ResSingleBookSetup" },
+            { "GetFlashPrm2", "ResSingleFlashPrm2" },
+            { "GetScanFlashPrm", "ResSingleFlashPrm2" },
         };
 
         // A book's settings: the user's choices that SetBookSetup keeps and ClearStudy resets.
@@ -100,6 +102,17 @@ namespace PcWeb
                         book.SetAttributeValue(a, (string)data.Element("defaults").Attribute(a));
                     }
                     return Done("");
+                case "GetFlashPrm2":
+                    return FlashPrm2("learn", string.Format("uid={0}&bookid={1}&sessionid={2}", uid, args["bookid"], given),
+                        "bookname", (string)book.Attribute("name"), "count", book.Elements("w").Count().ToString(),
+                        "studied", book.Elements("w").Count(w => w.Attribute("last") != null).ToString(), "pernum", (string)book.Attribute("pernum"),
+                        "isscan", (string)book.Attribute("isscan"), "isspell", (string)book.Attribute("isspell"), "islisten", (string)book.Attribute("islisten"));
+                case "GetScanFlashPrm":
+                    IEnumerable<string> scan = book.Elements("w").Where(w => (string)args["scope"] != "1" || w.Attribute("last") != null).Select(w => (string)w.Attribute("word"));
+                    string order = (string)args["wordorder"];
+                    scan = order == "1" ? scan.OrderBy(w => w, StringComparer.Ordinal) : order == "2" ? scan.OrderByDescending(w => w, StringComparer.Ordinal) : scan;
+                    return FlashPrm2("scan", string.Format("bookid={0}&scope={1}&wordorder={2}&scanhave={3}&sqtimer={4}", args["bookid"], args["scope"], order, args["scanhave"], args["sqtimer"]),
+                        "bookname", (string)book.Attribute("name"), "words", string.Join("|", scan));
                 case "SelfBookAddWord":
                 case "SelfBookModifyWord":
                     return SelfBookWord(book, operation == "SelfBookAddWord", args);
@@ -153,6 +166,19 @@ namespace PcWeb
                     "level", (string)w.Attribute("level") ?? "");
             }).ToList();
             return Soap.Struct("ResArrayWordInfo", "ArrayData", rows.Count == 0 ? null : Soap.Array("WordInfo", rows), "Message", "", "Result", true);
+        }
+
+        /// <summary>The named movie of the data's flash element, its parameters and its variables.</summary>
+        XElement FlashPrm2(string movie, string param, params string[] vars)
+        {
+            List<XElement> flaparam = new List<XElement>();
+            for (int i = 0; i < vars.Length; i += 2)
+            {
+                flaparam.Add(Soap.Struct("FlashPrm", "param", vars[i], "values", vars[i + 1]));
+            }
+            return Soap.Struct("ResSingleFlashPrm2", "SingleData", Soap.Struct("FlashPrm2",
+                "param", param, "flashurl", baseUrl + (string)data.Element("flash").Attribute(movie), "flaparam", Soap.Array("FlashPrm", flaparam)),
+                "Message", "", "Result", true);
         }
 
         XElement WordData(XElement w)

@@ -103,6 +103,8 @@ namespace MemWord.Tests
         public static MainForm OpenMain()
         {
             SignIn();
+            // The movie of a program that ended before is disposed with its windows.
+            LearnBack.baseFlash = new AxShockwaveFlashObjects.AxShockwaveFlash();
             MainForm main = new MainForm();
             main.Show();
             Application.DoEvents();
