@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using LT.WinForm.ImageButton;
 using MemWord.PCWeb;
-using MemWord.Properties;
 
 namespace MemWord
 {
@@ -120,8 +119,8 @@ namespace MemWord
         private void InitializeComponent()
         {
             this.labelBook = new Label();
-            this.btnSelect = new ImageButton();
-            this.btnDelete = new ImageButton();
+            this.btnSelect = Skin.Button("选择课本", 60, 110, 220);
+            this.btnDelete = Skin.Button("删除课本", 300, 110, 90);
             this.SuspendLayout();
             // 
             // labelBook
@@ -133,26 +132,12 @@ namespace MemWord
             // 
             // btnSelect
             // 
-            this.btnSelect.ButtonImage = Resources.bg_1;
-            this.btnSelect.ButtonText = "选择课本";
-            this.btnSelect.DisEnableImage = Resources.bg_3;
-            this.btnSelect.Location = new Point(60, 110);
-            this.btnSelect.MouseClickImage = Resources.bg_2;
-            this.btnSelect.MouseOverImage = Resources.bg_2;
             this.btnSelect.Name = "btnSelect";
-            this.btnSelect.Size = new Size(220, 27);
             this.btnSelect.Click += new ImageButton.ClickEventHandler(this.btnSelect_Click);
             // 
             // btnDelete
             // 
-            this.btnDelete.ButtonImage = Resources.bg_1;
-            this.btnDelete.ButtonText = "删除课本";
-            this.btnDelete.DisEnableImage = Resources.bg_3;
-            this.btnDelete.Location = new Point(300, 110);
-            this.btnDelete.MouseClickImage = Resources.bg_2;
-            this.btnDelete.MouseOverImage = Resources.bg_2;
             this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Size = new Size(90, 27);
             this.btnDelete.Click += new ImageButton.ClickEventHandler(this.btnDelete_Click);
             // 
             // Form_SelBook

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using LT.WinForm.ImageButton;
 using MemWord.PCWeb;
-using MemWord.Properties;
 
 namespace MemWord
 {
@@ -62,7 +61,7 @@ namespace MemWord
             this.label2 = new Label();
             this.txtUser = new TextBox();
             this.txtPassword = new TextBox();
-            this.btnLogin = new ImageButton();
+            this.btnLogin = Skin.Button("登录", 160, 130, 75);
             this.panelBody.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -102,14 +101,7 @@ namespace MemWord
             // 
             // btnLogin
             // 
-            this.btnLogin.ButtonImage = Resources.bg_1;
-            this.btnLogin.ButtonText = "登录";
-            this.btnLogin.DisEnableImage = Resources.bg_3;
-            this.btnLogin.Location = new Point(160, 130);
-            this.btnLogin.MouseClickImage = Resources.bg_2;
-            this.btnLogin.MouseOverImage = Resources.bg_2;
             this.btnLogin.Name = "btnLogin";
-            this.btnLogin.Size = new Size(75, 27);
             this.btnLogin.TabIndex = 2;
             this.btnLogin.Click += new ImageButton.ClickEventHandler(this.btnLogin_Click);
             // 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Http;
 using LT.WinForm.ImageButton;
 using MemWord.PCWeb;
-using MemWord.Properties;
 
 namespace MemWord
 {
@@ -129,19 +128,6 @@ namespace MemWord
             return num;
         }
 
-        private static ImageButton NewButton(string text, int x, int y, int width)
-        {
-            ImageButton btn = new ImageButton();
-            btn.ButtonImage = Resources.bg_1;
-            btn.MouseOverImage = Resources.bg_2;
-            btn.MouseClickImage = Resources.bg_2;
-            btn.DisEnableImage = Resources.bg_3;
-            btn.ButtonText = text;
-            btn.Location = new Point(x, y);
-            btn.Size = new Size(width, 27);
-            return btn;
-        }
-
         private void InitializeComponent()
         {
             this.numRepeat = NewNumber(120, 20, 1, 1);
@@ -153,9 +139,9 @@ namespace MemWord
             this.radioLyricTag = new RadioButton();
             this.radioLyricFile = new RadioButton();
             this.txtSavePath = new TextBox();
-            this.btnBrowse = NewButton("浏览...", 330, 228, 60);
+            this.btnBrowse = Skin.Button("浏览...", 330, 228, 60);
             this.process = new ProcessCtrl();
-            this.btnMake = NewButton("生成MP3", 160, 300, 90);
+            this.btnMake = Skin.Button("生成MP3", 160, 300, 90);
             this.panelBody.SuspendLayout();
             this.SuspendLayout();
             // 

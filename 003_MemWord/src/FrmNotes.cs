@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using LT.WinForm.ImageButton;
 using MemWord.PCWeb;
-using MemWord.Properties;
 
 namespace MemWord
 {
@@ -119,7 +118,7 @@ namespace MemWord
             this.txtEphonetic = new TextBox();
             this.txtAphonetic = new TextBox();
             this.txtMean = new TextBox();
-            this.btnSave = new ImageButton();
+            this.btnSave = Skin.Button("保存", 160, 210, 75);
             this.panelBody.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -146,14 +145,7 @@ namespace MemWord
             // 
             // btnSave
             // 
-            this.btnSave.ButtonImage = Resources.bg_1;
-            this.btnSave.ButtonText = "保存";
-            this.btnSave.DisEnableImage = Resources.bg_3;
-            this.btnSave.Location = new Point(160, 210);
-            this.btnSave.MouseClickImage = Resources.bg_2;
-            this.btnSave.MouseOverImage = Resources.bg_2;
             this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new Size(75, 27);
             this.btnSave.Click += new ImageButton.ClickEventHandler(this.btnSave_Click);
             // 
             // panelBody

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using LT.WinForm.ImageButton;
 using MemWord.PCWeb;
-using MemWord.Properties;
 
 namespace MemWord
 {
@@ -85,7 +84,7 @@ namespace MemWord
             string[] names = { "音标", "词义", "助记法", "例句", "单词自动发音" };
             m_have = new CheckBox[names.Length];
             this.comboDelay = new ComboBox();
-            this.btnSave = new ImageButton();
+            this.btnSave = Skin.Button("保存", 150, 160, 75);
             this.panelBody.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -119,14 +118,7 @@ namespace MemWord
             // 
             // btnSave
             // 
-            this.btnSave.ButtonImage = Resources.bg_1;
-            this.btnSave.ButtonText = "保存";
-            this.btnSave.DisEnableImage = Resources.bg_3;
-            this.btnSave.Location = new Point(150, 160);
-            this.btnSave.MouseClickImage = Resources.bg_2;
-            this.btnSave.MouseOverImage = Resources.bg_2;
             this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new Size(75, 27);
             this.btnSave.Click += new ImageButton.ClickEventHandler(this.btnSave_Click);
             this.panelBody.Controls.Add(this.comboDelay);
             this.panelBody.Controls.Add(this.btnSave);

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using LT.WinForm.ImageButton;
-using MemWord.Properties;
 
 namespace MemWord
 {
@@ -165,14 +164,7 @@ namespace MemWord
 
         private ImageButton NavButton(string text, int x)
         {
-            ImageButton btn = new ImageButton();
-            btn.ButtonImage = Resources.bg_1;
-            btn.MouseOverImage = Resources.bg_2;
-            btn.MouseClickImage = Resources.bg_2;
-            btn.DisEnableImage = Resources.bg_3;
-            btn.ButtonText = text;
-            btn.Location = new Point(x, 7);
-            btn.Size = new Size(90, 27);
+            ImageButton btn = Skin.Button(text, x, 7, 90);
             this.panelNav.Controls.Add(btn);
             return btn;
         }

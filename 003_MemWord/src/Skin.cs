@@ -1,4 +1,6 @@
 using System.Drawing;
+using LT.WinForm.ImageButton;
+using MemWord.Properties;
 
 namespace MemWord
 {
@@ -32,6 +34,20 @@ namespace MemWord
         public static Image BkSet(IMG img)
         {
             return Blank();
+        }
+
+        /// <summary>A text button on the skin's button images.</summary>
+        public static ImageButton Button(string text, int x, int y, int width)
+        {
+            ImageButton btn = new ImageButton();
+            btn.ButtonImage = Resources.bg_1;
+            btn.MouseOverImage = Resources.bg_2;
+            btn.MouseClickImage = Resources.bg_2;
+            btn.DisEnableImage = Resources.bg_3;
+            btn.ButtonText = text;
+            btn.Location = new Point(x, y);
+            btn.Size = new Size(width, 27);
+            return btn;
         }
 
         /// <summary>A blank placeholder image, framed so that it can be told from its background.</summary>
