@@ -1,3 +1,4 @@
+// Part of the stand-in for the product's web service (see PcWebServer.cs), which can't be had.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
