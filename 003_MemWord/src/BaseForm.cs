@@ -26,6 +26,16 @@ namespace MemWord
             InitializeComponent();
         }
 
+        /// <summary>A caption for a dialog's control.</summary>
+        protected static Label NewLabel(string text, int x, int y)
+        {
+            Label label = new Label();
+            label.AutoSize = true;
+            label.Location = new Point(x, y);
+            label.Text = text;
+            return label;
+        }
+
         private void panelTop_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)

@@ -12,8 +12,6 @@ namespace MemWord
     /// </summary>
     public class FrmLogin : BaseForm
     {
-        private Label label1;
-        private Label label2;
         private TextBox txtUser;
         private TextBox txtPassword;
         private ImageButton btnLogin;
@@ -57,8 +55,6 @@ namespace MemWord
 
         private void InitializeComponent()
         {
-            this.label1 = new Label();
-            this.label2 = new Label();
             this.txtUser = new TextBox();
             this.txtPassword = new TextBox();
             this.btnLogin = Skin.Button("登录", 160, 130, 75);
@@ -68,20 +64,6 @@ namespace MemWord
             // TitleText
             // 
             this.TitleText.Text = "学海背单词 - 登录";
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(60, 40);
-            this.label1.Name = "label1";
-            this.label1.Text = "用户名：";
-            // 
-            // label2
-            // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new Point(60, 80);
-            this.label2.Name = "label2";
-            this.label2.Text = "密  码：";
             // 
             // txtUser
             // 
@@ -107,8 +89,8 @@ namespace MemWord
             // 
             // panelBody
             // 
-            this.panelBody.Controls.Add(this.label1);
-            this.panelBody.Controls.Add(this.label2);
+            this.panelBody.Controls.Add(NewLabel("用户名：", 60, 40));
+            this.panelBody.Controls.Add(NewLabel("密  码：", 60, 80));
             this.panelBody.Controls.Add(this.txtUser);
             this.panelBody.Controls.Add(this.txtPassword);
             this.panelBody.Controls.Add(this.btnLogin);

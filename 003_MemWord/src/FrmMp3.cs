@@ -108,15 +108,6 @@ namespace MemWord
             this.DialogResult = DialogResult.OK;
         }
 
-        private static Label NewLabel(string text, int x, int y)
-        {
-            Label label = new Label();
-            label.AutoSize = true;
-            label.Location = new Point(x, y + 3);
-            label.Text = text;
-            return label;
-        }
-
         private static NumericUpDown NewNumber(int x, int y, int min, int value)
         {
             NumericUpDown num = new NumericUpDown();
@@ -192,7 +183,7 @@ namespace MemWord
             // panelBody
             // 
             this.panelBody.Controls.AddRange(new Control[] {
-                NewLabel("重复次数：", 20, 20), NewLabel("重复间隔(秒)：", 20, 55), NewLabel("单词间隔(秒)：", 20, 90),
+                NewLabel("重复次数：", 20, 23), NewLabel("重复间隔(秒)：", 20, 58), NewLabel("单词间隔(秒)：", 20, 93),
                 this.numRepeat, this.numRepeatInterval, this.numWordInterval, this.checkSpell, this.checkMean, this.comboVoice,
                 this.radioLyricTag, this.radioLyricFile, this.txtSavePath, this.btnBrowse, this.process, this.btnMake });
             // 

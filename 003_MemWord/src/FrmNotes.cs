@@ -13,10 +13,6 @@ namespace MemWord
     public class FrmNotes : BaseForm
     {
         private bool m_bAdd = true;
-        private Label label1;
-        private Label label2;
-        private Label label3;
-        private Label label4;
         private TextBox txtWord;
         private TextBox txtEphonetic;
         private TextBox txtAphonetic;
@@ -99,21 +95,8 @@ namespace MemWord
             this.DialogResult = DialogResult.OK;
         }
 
-        private static Label NewLabel(string text, int y)
-        {
-            Label label = new Label();
-            label.AutoSize = true;
-            label.Location = new Point(20, y + 4);
-            label.Text = text;
-            return label;
-        }
-
         private void InitializeComponent()
         {
-            this.label1 = NewLabel("单词：", 20);
-            this.label2 = NewLabel("英式音标：", 55);
-            this.label3 = NewLabel("美式音标：", 90);
-            this.label4 = NewLabel("词义：", 125);
             this.txtWord = new TextBox();
             this.txtEphonetic = new TextBox();
             this.txtAphonetic = new TextBox();
@@ -150,7 +133,8 @@ namespace MemWord
             // 
             // panelBody
             // 
-            this.panelBody.Controls.AddRange(new Control[] { this.label1, this.label2, this.label3, this.label4,
+            this.panelBody.Controls.AddRange(new Control[] {
+                NewLabel("单词：", 20, 24), NewLabel("英式音标：", 20, 59), NewLabel("美式音标：", 20, 94), NewLabel("词义：", 20, 129),
                 this.txtWord, this.txtEphonetic, this.txtAphonetic, this.txtMean, this.btnSave });
             // 
             // FrmNotes

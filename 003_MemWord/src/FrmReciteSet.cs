@@ -102,11 +102,7 @@ namespace MemWord
                 m_have[i].Text = names[i];
                 this.panelBody.Controls.Add(m_have[i]);
             }
-            Label label1 = new Label();
-            label1.AutoSize = true;
-            label1.Location = new Point(30, 118);
-            label1.Text = "回忆时倒计时：";
-            this.panelBody.Controls.Add(label1);
+            this.panelBody.Controls.Add(NewLabel("回忆时倒计时：", 30, 118));
             // 
             // comboDelay
             // 
