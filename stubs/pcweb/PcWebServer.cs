@@ -63,7 +63,6 @@ namespace PcWeb
             HttpListenerResponse response = context.Response;
             try
             {
-                baseUrl = context.Request.Url.GetLeftPart(UriPartial.Authority) + "/files/";
                 if (context.Request.HttpMethod == "GET")
                 {
                     SendFile(context.Request.Url.AbsolutePath, response);
@@ -75,6 +74,7 @@ namespace PcWeb
                 XElement result;
                 lock (data)
                 {
+                    baseUrl = context.Request.Url.GetLeftPart(UriPartial.Authority) + "/files/";
                     result = Call(operation, args);
                 }
                 MemoryStream body = new MemoryStream();

@@ -49,8 +49,10 @@ namespace PcWeb
             {
                 return Fail(type, "您尚未登录或登录已过期，请重新登录");
             }
-            XElement book = user.Elements("book").FirstOrDefault(b => args.ContainsKey("bookid") && (string)b.Attribute("id") == (string)args["bookid"]);
-            if (args.ContainsKey("bookid") && book == null)
+            // SetBookSetup names its book inside the settings it sends.
+            Dictionary<string, object> sent = args.ContainsKey("book") ? (Dictionary<string, object>)args["book"] : args;
+            XElement book = user.Elements("book").FirstOrDefault(b => sent.ContainsKey("bookid") && (string)b.Attribute("id") == (string)sent["bookid"]);
+            if (sent.ContainsKey("bookid") && book == null)
             {
                 return Fail(type, "没有这本课本");
             }
@@ -81,12 +83,6 @@ namespace PcWeb
                         .Concat(Settings.SelectMany(a => new object[] { a, (string)book.Attribute(a) })).ToArray()),
                         "Message", "", "Result", true);
                 case "SetBookSetup":
-                    Dictionary<string, object> sent = (Dictionary<string, object>)args["book"];
-                    book = user.Elements("book").FirstOrDefault(b => sent.ContainsKey("bookid") && (string)b.Attribute("id") == (string)sent["bookid"]);
-                    if (book == null)
-                    {
-                        return Fail(type, "没有这本课本");
-                    }
                     foreach (string a in Settings.Where(a => sent.ContainsKey(a) && sent[a] != null))
                     {
                         book.SetAttributeValue(a, (string)sent[a]);
