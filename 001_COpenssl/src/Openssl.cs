@@ -21,7 +21,7 @@ namespace COpenssl
             int nEnDataLen = 0;
             // A null strData throws here before the native call. The ciphertext length comes back
             // through nEnDataLen.
-            int j = RsaPublicEncryptX(strPemName, strData, strData.Length, strEnData, ref nEnDataLen);
+            int j = RsaPublicEncryptX(strPemName, strData, Encoding.Default.GetByteCount(strData), strEnData, ref nEnDataLen);
             // Only a zero return counts as success; any other result yields an empty string.
             if (j == 0)
             {

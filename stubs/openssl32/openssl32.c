@@ -7,11 +7,14 @@
  * Text encodings:
  *   RsaPublicEncrypt, RsaPublicEncryptX: input is the first nDataLen bytes of szData (as the
  *     caller marshals it); output is the PKCS#1 v1.5 ciphertext in Base64 without line breaks
- *     (172 characters for a 1024-bit key).
+ *     (172 characters for a 1024-bit key). RsaPublicEncryptX is only ever handed the 260
+ *     characters that RsaPubEncryptX gives it: where the ciphertext and its NUL would not fit
+ *     there (a key larger than 1024 bits), it writes nothing and fails.
  *   RsaPublicDecrypt: input is Base64 of data signed with the private key (PKCS#1 v1.5
  *     signature padding, as `openssl pkeyutl -sign` makes it); output is the recovered bytes as
  *     text, NUL-terminated.
  */
+#include <stdint.h>
 #include <stdio.h>
 #include <string.h>
 #include <openssl/evp.h>
@@ -28,7 +31,7 @@ static EVP_PKEY *load_key(const char *pem)
     return key;
 }
 
-static int encrypt(const char *pem, const char *data, int len, char *out, int *outlen)
+static int encrypt(const char *pem, const char *data, int len, char *out, int *outlen, size_t room)
 {
     EVP_PKEY *key = load_key(pem);
     if (!key || !data || len < 0)
@@ -43,26 +46,29 @@ static int encrypt(const char *pem, const char *data, int len, char *out, int *o
     EVP_PKEY_free(key);
     if (!ok)
         return -2;
+    if (4 * ((clen + 2) / 3) + 1 > room)
+        return -3;
     *outlen = EVP_EncodeBlock((unsigned char *)out, cipher, (int)clen);
     return 0;
 }
 
 int RsaPublicEncrypt(const char *szPemName, const char *szData, int nDataLen, char *szEnData, int *nEnDataLen)
 {
-    return encrypt(szPemName, szData, nDataLen, szEnData, nEnDataLen);
+    return encrypt(szPemName, szData, nDataLen, szEnData, nEnDataLen, SIZE_MAX);
 }
 
 int RsaPublicEncryptX(const char *szPemName, const char *szData, int nDataLen, char *szEnData, int *nEnDataLen)
 {
-    return encrypt(szPemName, szData, nDataLen, szEnData, nEnDataLen);
+    return encrypt(szPemName, szData, nDataLen, szEnData, nEnDataLen, 260);
 }
 
 int RsaPublicDecrypt(const char *szPemName, const char *szEnData, int nEnDataLen, char *szData, int *nDataLen)
 {
-    EVP_PKEY *key = load_key(szPemName);
-    if (!key || !szEnData || nEnDataLen <= 0 || nEnDataLen > 1400)
-        return -1;
     unsigned char signature[1024], plain[1024];
+    /* Base64 of at most the signature buffer's 1024 bytes: 1364 characters. */
+    EVP_PKEY *key = load_key(szPemName);
+    if (!key || !szEnData || nEnDataLen <= 0 || nEnDataLen > (int)sizeof(signature) / 3 * 4)
+        return -1;
     int slen = EVP_DecodeBlock(signature, (const unsigned char *)szEnData, nEnDataLen);
     /* EVP_DecodeBlock counts the '=' padding as zero bytes; take them off again. */
     for (int i = nEnDataLen - 1; i >= 0 && szEnData[i] == '='; i--)

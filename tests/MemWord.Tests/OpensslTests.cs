@@ -20,16 +20,23 @@ namespace MemWord.Tests
         [Fact]
         public void RsaPubEncryptX_ciphertext_decrypts_with_the_private_key()
         {
-            string cipher = new Openssl().RsaPubEncryptX(Path.Combine(dir, "pub.pem"), "memword user 42");
+            foreach (string text in new[] { "memword user 42", "你好世界" })
+            {
+                string cipher = new Openssl().RsaPubEncryptX(Path.Combine(dir, "pub.pem"), text);
 
-            File.WriteAllBytes(Path.Combine(dir, "c.bin"), Convert.FromBase64String(cipher));
-            Assert.Equal("memword user 42", Shell.Run("openssl", "pkeyutl -decrypt -inkey priv.pem -in c.bin", dir));
+                File.WriteAllBytes(Path.Combine(dir, "c.bin"), Convert.FromBase64String(cipher));
+                Assert.Equal(text, Shell.Run("openssl", "pkeyutl -decrypt -inkey priv.pem -in c.bin", dir));
+            }
         }
 
         [Fact]
-        public void RsaPubEncryptX_with_a_missing_key_file_gives_empty_text()
+        public void RsaPubEncryptX_gives_empty_text_for_a_missing_key_file_or_a_key_too_large_for_its_buffer()
         {
+            Shell.Run("openssl", "genrsa -out priv2048.pem 2048", dir);
+            Shell.Run("openssl", "rsa -in priv2048.pem -pubout -out pub2048.pem", dir);
+
             Assert.Equal("", new Openssl().RsaPubEncryptX(Path.Combine(dir, "none.pem"), "text"));
+            Assert.Equal("", new Openssl().RsaPubEncryptX(Path.Combine(dir, "pub2048.pem"), "text"));
         }
 
         [Fact]
