@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using MemWord.PCWeb;
@@ -88,8 +89,10 @@ namespace MemWord
         {
             int perRow = Math.Max(1, (area.Width - Gap) / (CardWidth + Gap));
             int i = first;
-            using (Font wordFont = new Font("宋体", 14F, FontStyle.Bold))
-            using (Font textFont = new Font("宋体", 10F))
+            g.SmoothingMode = SmoothingMode.AntiAlias;
+            // Sizes in the cards' units, which are pixels on screen and 1/100 inch on paper.
+            using (Font wordFont = new Font("宋体", 19F, FontStyle.Bold, GraphicsUnit.Pixel))
+            using (Font textFont = new Font("宋体", 13F, GraphicsUnit.Pixel))
             {
                 for (; i < m_words.Length; i++)
                 {
@@ -101,12 +104,25 @@ namespace MemWord
                         break;
                     }
                     g.DrawRectangle(Pens.SteelBlue, card);
-                    g.DrawString(m_words[i].word, wordFont, Brushes.Black, card.X + 8, card.Y + 8);
-                    g.DrawString(m_words[i].Ephonetic, textFont, Brushes.DimGray, card.X + 8, card.Y + 36);
-                    g.DrawString(m_words[i].mean, textFont, Brushes.Black, new RectangleF(card.X + 8, card.Y + 58, card.Width - 16, card.Height - 62));
+                    DrawText(g, m_words[i].word, wordFont, Brushes.Black, new RectangleF(card.X + 8, card.Y + 8, card.Width - 16, 28));
+                    DrawText(g, m_words[i].Ephonetic, textFont, Brushes.DimGray, new RectangleF(card.X + 8, card.Y + 36, card.Width - 16, 22));
+                    DrawText(g, m_words[i].mean, textFont, Brushes.Black, new RectangleF(card.X + 8, card.Y + 58, card.Width - 16, card.Height - 62));
                 }
             }
             return i;
+        }
+
+        /// <summary>
+        /// Draws the text as outlines: Mono's printing places text drawn as text in other units
+        /// than the rest of the page, and leaves out text laid out in a rectangle.
+        /// </summary>
+        private static void DrawText(Graphics g, string text, Font font, Brush brush, RectangleF layout)
+        {
+            using (GraphicsPath path = new GraphicsPath())
+            {
+                path.AddString(text ?? "", font.FontFamily, (int)font.Style, font.Size, layout, StringFormat.GenericDefault);
+                g.FillPath(brush, path);
+            }
         }
     }
 }

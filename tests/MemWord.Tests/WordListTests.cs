@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -189,6 +190,27 @@ namespace MemWord.Tests
                 Thread.Sleep(100);
             }
             Assert.Equal(printed + 1, Directory.GetFiles(pdf).Length);
+
+            // The page at 100 dpi, a pixel for each of the page's units: the cards stand from the
+            // margin's corner (100, 100), two to a row.
+            string png = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            for (int i = 0; i < 50 && !File.Exists(png + ".png"); i++)
+            {
+                Thread.Sleep(100);
+                Shell.Run("pdftoppm", string.Format("-r 100 -singlefile -png \"{0}\" {1}", new DirectoryInfo(pdf).GetFiles().OrderBy(f => f.LastWriteTime).Last().FullName, png));
+            }
+            using (Bitmap sheet = new Bitmap(png + ".png"))
+            {
+                Rectangle[] cards = Enumerable.Range(0, 3).Select(n => new Rectangle(112 + n % 2 * 242, 112 + n / 2 * 122, 230, 110)).ToArray();
+                Func<Rectangle, int> dark = r => Enumerable.Range(r.X, r.Width).Sum(x => Enumerable.Range(r.Y, r.Height)
+                    .Count(y => x < sheet.Width && y < sheet.Height && sheet.GetPixel(x, y).GetBrightness() < 0.45f));
+                foreach (Rectangle card in cards)
+                {
+                    Assert.NotEqual(0, dark(new Rectangle(card.X + 4, card.Y + 4, card.Width - 8, 30)));
+                    Assert.NotEqual(0, dark(new Rectangle(card.X + 4, card.Y + 58, card.Width - 8, card.Height - 62)));
+                }
+                Assert.Equal(dark(new Rectangle(0, 0, sheet.Width, sheet.Height)), cards.Sum(dark));
+            }
         }
 
         [Fact]
