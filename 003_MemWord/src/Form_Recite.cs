@@ -21,7 +21,6 @@ namespace MemWord
             if (this.Visible)
             {
                 LearnBack.baseFlash.Parent = this;
-                LearnBack.baseFlash.Dock = DockStyle.Fill;
                 LearnBack.SetArea(0, false);
                 LearnBack.LearnGet(false, 1);
             }

@@ -18,7 +18,6 @@ namespace MemWord
         public void Get()
         {
             LearnBack.baseFlash.Parent = this;
-            LearnBack.baseFlash.Dock = DockStyle.Fill;
             LearnBack.SetArea(0, false);
             LearnBack.LearnGet(false, 3);
         }

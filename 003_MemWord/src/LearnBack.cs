@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using AxShockwaveFlashObjects;
 using MemWord.PCWeb;
 
@@ -11,7 +12,7 @@ namespace MemWord
     /// </summary>
     public static class LearnBack
     {
-        public static AxShockwaveFlash baseFlash = new AxShockwaveFlash();
+        public static AxShockwaveFlash baseFlash = new AxShockwaveFlash { Dock = DockStyle.Fill };
         private static int m_area;
         private static int m_action = 1;
 

@@ -92,6 +92,7 @@ namespace MemWord.Tests
             Assert.False(main.Visible);
             Assert.True(mini.Visible);
             Assert.Same(Ui.Get<Panel>(mini, "miniPanel"), Flash.Parent);
+            Assert.Equal(Flash.Parent.ClientSize, Flash.Size);
             Assert.Contains("scope=1&wordorder=1&scanhave=1|1|0|1|1&sqtimer=3&action=2&mini=1", Flash.FlashVars);
 
             MiniItem("TopLeft").PerformClick();

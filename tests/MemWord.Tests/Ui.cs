@@ -103,8 +103,9 @@ namespace MemWord.Tests
         public static MainForm OpenMain()
         {
             SignIn();
-            // The movie of a program that ended before is disposed with its windows.
-            LearnBack.baseFlash = new AxShockwaveFlashObjects.AxShockwaveFlash();
+            // The movie of a program that ended before is disposed with its windows: a new
+            // program makes it anew.
+            typeof(LearnBack).TypeInitializer.Invoke(null, null);
             MainForm main = new MainForm();
             main.Show();
             Application.DoEvents();
