@@ -88,6 +88,10 @@ namespace MemWord
                 return;
             }
             UpdateList();
+            if (Sel() != null)
+            {
+                GData.mainFrm.ChangeLearn(false, false);
+            }
         }
 
         /// <summary>

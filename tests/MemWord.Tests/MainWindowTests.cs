@@ -75,6 +75,7 @@ namespace MemWord.Tests
             }
             Assert.Equal(new[] { "2", "3", "-2" }, NetMana.bookListData.Select(b => b.bookid));
             Assert.Equal("2", NetMana.bookSel.bookid);
+            Assert.Equal("学海背单词 - 小学英语三年级", main.Text);
         }
 
         [Fact]
