@@ -218,7 +218,7 @@ namespace MemWord
             checkB.TabIndex = 23;
             checkB.Text = "拼写";
             checkB.UseVisualStyleBackColor = false;
-            checkB.CheckStateChanged += new EventHandler(checkB_CheckStateChanged);
+            checkB.CheckedChanged += new EventHandler(checkB_CheckStateChanged);
             // 
             // ckB3
             // 
@@ -348,7 +348,7 @@ namespace MemWord
             checkA.TabIndex = 20;
             checkA.Text = "浏览";
             checkA.UseVisualStyleBackColor = false;
-            checkA.CheckStateChanged += new EventHandler(checkA_CheckStateChanged);
+            checkA.CheckedChanged += new EventHandler(checkA_CheckStateChanged);
             // 
             // label7
             // 
@@ -469,7 +469,7 @@ namespace MemWord
             checkC.TabIndex = 30;
             checkC.Text = "听写";
             checkC.UseVisualStyleBackColor = false;
-            checkC.CheckStateChanged += new EventHandler(checkC_CheckStateChanged);
+            checkC.CheckedChanged += new EventHandler(checkC_CheckStateChanged);
             // 
             // ckC1
             // 

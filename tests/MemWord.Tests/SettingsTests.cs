@@ -108,6 +108,7 @@ namespace MemWord.Tests
             }
             Assert.Equal("20", Control<TextBox>("learnPerDay").Text);
             Assert.True(Control<RadioButton>("seqC2").Checked);
+            Assert.True(Control<Panel>("grpC").Enabled);
 
             Ui.Click(main, "btnWords");
             Form_Detail words = (Form_Detail)GData.learnFrm.Frm(3);
