@@ -559,6 +559,8 @@ namespace MemWord
 			}
 			this.filterTime.Hide();
 			this.m_allLearn.Clear();
+			this.m_selWords.Clear();
+			this.showCount.Text = string.Format("已选：({0}/{1})", this.m_selWords.Count, Form_Detail.All_Sel);
 			this.listWords.Items.Clear();
 			// Setting Checked raises CheckedChanged, which updates m_TabState, but not Click, so
 			// the click handler is called directly to load the first page.

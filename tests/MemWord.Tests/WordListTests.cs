@@ -101,7 +101,7 @@ namespace MemWord.Tests
         }
 
         [Fact]
-        public void Words_are_selected_all_inverted_and_by_grade()
+        public void Words_are_selected_all_inverted_and_by_grade_and_not_kept_for_another_book()
         {
             Ui.Click(page, "picSelAll");
             Assert.Equal(List.Items.Count, Checked().Length);
@@ -113,6 +113,10 @@ namespace MemWord.Tests
             List.Items[0].Checked = false;
             Ui.Get<ComboBox>(page, "comboBoxGrade").SelectedIndex = 3;
             Assert.Equal(new[] { "abstract", "actual" }, Checked());
+
+            NetMana.bookSel = NetMana.bookListData.Single(b => b.bookid == "2");
+            GData.learnFrm.GoWords();
+            Assert.Equal("已选：(0/100)", Shown("showCount"));
         }
 
         [Fact]
