@@ -83,6 +83,7 @@ namespace MemWord
             if (list.Count == 0)
             {
                 result = "所选单词都没有录音";
+                m_packet.RemoteDelDir("mp3");
             }
             else
             {
@@ -171,6 +172,7 @@ namespace MemWord
             // 
             this.txtSavePath.Location = new Point(20, 231);
             this.txtSavePath.Name = "txtSavePath";
+            this.txtSavePath.ReadOnly = true;
             this.txtSavePath.Size = new Size(300, 21);
             this.btnBrowse.Name = "btnBrowse";
             this.btnBrowse.Click += new ImageButton.ClickEventHandler(this.btnBrowse_Click);

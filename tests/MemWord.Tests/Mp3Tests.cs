@@ -46,25 +46,45 @@ namespace MemWord.Tests
             GData.learnFrm.GoWords();
             ListView list = Ui.Get<ListView>(GData.learnFrm.Frm(3), "listWords");
             list.Items[0].Checked = list.Items[1].Checked = list.Items[2].Checked = true;
+            TextBox path = null;
             using (Dialogs dialogs = new Dialogs().On("FrmMp3", f =>
             {
                 Ui.Get<NumericUpDown>(f, "numRepeat").Value = 2;
                 Ui.Get<CheckBox>(f, "checkSpell").Checked = true;
                 Ui.Get<CheckBox>(f, "checkMean").Checked = true;
-                Ui.Type(f, "txtSavePath", file);
+                path = Ui.Get<TextBox>(f, "txtSavePath");
+                Ui.Click(f, "btnBrowse");
                 Ui.Click(f, "btnMake");
-            }))
+            }).On("DialogForm", f => Ui.Confirm(f, Path.Combine(dir, "words"))))
             {
                 Ui.Click(GData.learnFrm.Frm(3), "picMp3");
                 main.Close();
                 Assert.Equal(new[] { "已生成3个单词的MP3：" + file }, dialogs.Texts);
             }
+            // The path comes from the save dialog alone, which adds the extension.
+            Assert.True(path.ReadOnly);
             using (TagLib.File mp3 = TagLib.File.Create(file))
             {
                 Assert.Equal("小学英语三年级", mp3.Tag.Album);
                 Assert.Equal(new[] { "cat", "cat", "banana", "banana", "apple", "apple" },
                     mp3.Tag.Lyrics.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Substring(10).Split(' ')[0]));
                 Assert.InRange(mp3.Properties.Duration.TotalSeconds, 20, 60);
+            }
+            Assert.False(Directory.Exists(Path.Combine(TestServer.Dir, "mp3")));
+        }
+
+        [Fact]
+        public void Words_without_recordings_make_no_mp3_and_leave_no_folder_behind()
+        {
+            MainForm main = Ui.OpenMain();
+            NetMana.bookSel = NetMana.bookListData.Single(b => b.bookid == "3");
+            GData.learnFrm.GoWords();
+            Ui.Get<ListView>(GData.learnFrm.Frm(3), "listWords").Items[0].Checked = true;
+            using (Dialogs dialogs = new Dialogs().On("FrmMp3", f => Ui.Click(f, "btnMake")))
+            {
+                Ui.Click(GData.learnFrm.Frm(3), "picMp3");
+                main.Close();
+                Assert.Equal(new[] { "所选单词都没有录音" }, dialogs.Texts);
             }
             Assert.False(Directory.Exists(Path.Combine(TestServer.Dir, "mp3")));
         }

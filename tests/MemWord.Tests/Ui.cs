@@ -67,6 +67,21 @@ namespace MemWord.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Answers a dialog of the common dialogs: saves as the file, or prints.</summary>
+        public static void Confirm(Form form, string file)
+        {
+            object owner = Get<object>(form, "owner");
+            if (owner is SaveFileDialog)
+            {
+                Get<ComboBox>(owner, "fileNameComboBox").Text = file;
+                Get<Button>(owner, "openSaveButton").PerformClick();
+            }
+            else
+            {
+                Get<Button>(owner, "accept_button").PerformClick();
+            }
+        }
+
         /// <summary>Moves the focus off the named control of the form.</summary>
         public static void Leave(object form, string control)
         {

@@ -40,21 +40,6 @@ namespace MemWord.Tests
             return List.Items.Cast<ListViewItem>().Where(i => i.Checked).Select(i => i.Text).ToArray();
         }
 
-        /// <summary>Answers a dialog of the common dialogs: saves as the file, or prints.</summary>
-        static void Confirm(Form form, string file)
-        {
-            object owner = Ui.Get<object>(form, "owner");
-            if (owner is SaveFileDialog)
-            {
-                Ui.Get<ComboBox>(owner, "fileNameComboBox").Text = file;
-                Ui.Get<Button>(owner, "openSaveButton").PerformClick();
-            }
-            else
-            {
-                Ui.Get<Button>(owner, "accept_button").PerformClick();
-            }
-        }
-
         [Fact]
         public void All_words_are_listed_a_page_at_a_time_with_when_each_was_last_studied()
         {
@@ -155,7 +140,7 @@ namespace MemWord.Tests
             List.Items[3].Checked = true;
             Ui.Click(page, "picNext");
             List.Items[0].Checked = true;
-            using (Dialogs dialogs = new Dialogs().On("DialogForm", f => Confirm(f, file)))
+            using (Dialogs dialogs = new Dialogs().On("DialogForm", f => Ui.Confirm(f, file)))
             {
                 Ui.Click(page, "picTxt");
                 Assert.Equal(new[] { "成功导出2个单词" }, dialogs.Texts);
@@ -183,7 +168,7 @@ namespace MemWord.Tests
                     f.Close();
                 })
                 .On("PrintPreviewDialog", f => { previewed = Ui.Get<int>(view, "m_printed"); f.Close(); })
-                .On("DialogForm", f => Confirm(f, null)))
+                .On("DialogForm", f => Ui.Confirm(f, null)))
             {
                 Ui.Click(page, "picCard");
             }
