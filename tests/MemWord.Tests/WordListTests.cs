@@ -167,7 +167,17 @@ namespace MemWord.Tests
                     Ui.Click(f, "buttonPrint");
                     f.Close();
                 })
-                .On("PrintPreviewDialog", f => { previewed = Ui.Get<int>(view, "m_printed"); f.Close(); })
+                .On("PrintPreviewDialog", f =>
+                {
+                    // The preview's pages are made when it is first painted.
+                    for (int i = 0; i < 50 && Ui.Get<int>(view, "m_printed") == 0; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(100);
+                    }
+                    previewed = Ui.Get<int>(view, "m_printed");
+                    f.Close();
+                })
                 .On("DialogForm", f => Ui.Confirm(f, null)))
             {
                 Ui.Click(page, "picCard");
