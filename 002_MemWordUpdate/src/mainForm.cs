@@ -112,34 +112,34 @@ namespace MemWord_Update
         
         private void UpdateBegin()
         {
-            updateResult.Text = String.Format("当前版本：{0}\r\n检测新版本...", m_ver);
+            ShowResult(String.Format("当前版本：{0}\r\n检测新版本...", m_ver));
             m_newVer = "";
             if (CheckUpdate())
             {
                 if (m_UpdateRes.bupdate == "1")
                 {
-                    updateResult.Text = String.Format("当前版本：{0}\r\n最新版本：{1}\r\n检测到新版本，即将升级...", m_ver, m_UpdateRes.newversion);
+                    ShowResult(String.Format("当前版本：{0}\r\n最新版本：{1}\r\n检测到新版本，即将升级...", m_ver, m_UpdateRes.newversion));
                     
                     string str =  "当前版本是：" + m_ver +"，最新版本是："+ m_UpdateRes.newversion +"，您是否需要更新？";
-                    DialogResult res = MessageBox.Show(this, str, "", MessageBoxButtons.OKCancel);
+                    DialogResult res = (DialogResult)this.Invoke(new Func<DialogResult>(() => MessageBox.Show(this, str, "", MessageBoxButtons.OKCancel)));
                     if (res != DialogResult.OK)
                     {
-                        updateResult.Text = String.Format("正在启动软件...");
+                        ShowResult(String.Format("正在启动软件..."));
                         this.Invoke(new DelegateThreadWorkComplete(UpdateEnd));
                         return;
                     }
-                    updateResult.Text = String.Format("当前版本：{0}\r\n最新版本：{1}\r\n正在升级...", m_ver, m_UpdateRes.newversion);
+                    ShowResult(String.Format("当前版本：{0}\r\n最新版本：{1}\r\n正在升级...", m_ver, m_UpdateRes.newversion));
                     if (!DownUpdate())
                     {
-                        updateResult.Text = String.Format("下载文件失败！");
+                        ShowResult(String.Format("下载文件失败！"));
                         this.Invoke(new DelegateThreadWorkComplete(UpdateEnd));
                         return;
                     }
-                    updateResult.Text = String.Format("正在解压文件");
+                    ShowResult(String.Format("正在解压文件"));
                     // 把新的升级包放在临时目录，并执行之。
                     if(IsExe())
                     {
-                        updateResult.Text = String.Format("准备安装新版本软件，老版本软件即将被卸载");
+                        ShowResult(String.Format("准备安装新版本软件，老版本软件即将被卸载"));
                         this.Invoke(new DelegateThreadWorkComplete(Install));
                         return;
                     }
@@ -147,7 +147,7 @@ namespace MemWord_Update
                     {
                         if (!UnZip())
                         {
-                            updateResult.Text = String.Format("解压文件失败！");
+                            ShowResult(String.Format("解压文件失败！"));
                             this.Invoke(new DelegateThreadWorkComplete(UpdateEnd));
                             return;
                         }
@@ -157,19 +157,25 @@ namespace MemWord_Update
                 }
                 else
                 {
-                    updateResult.Text = String.Format("当前是最新版本");
+                    ShowResult(String.Format("当前是最新版本"));
                     this.Invoke(new DelegateThreadWorkComplete(UpdateEnd));
                     return;
                 }
             }
             else
             {
-                updateResult.Text = String.Format("检查升级失败");
+                ShowResult(String.Format("检查升级失败"));
             }
 
             this.Invoke(new DelegateThreadWorkComplete(UpdateEnd));
         }
 
+
+        /// <summary>Shows the status on the window's own thread; UpdateBegin runs on WorkThread.</summary>
+        private void ShowResult(string text)
+        {
+            updateResult.Invoke(new MethodInvoker(delegate { updateResult.Text = text; }));
+        }
 
         private void Install()
         {

@@ -31,12 +31,15 @@ namespace MemWord.Tests
             Environment.CurrentDirectory = oldDir;
         }
 
-        /// <summary>Runs the updater's window until it closes; returns its last status text.</summary>
+        /// <summary>Runs the updater's window until it closes; returns its last status text, which is set on the window's thread alone.</summary>
         static string RunUpdater(string ver)
         {
             mainForm form = new mainForm("10001", ver);
             Label status = (Label)typeof(mainForm).GetField("updateResult", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            bool offThread = false;
+            status.TextChanged += (sender, e) => offThread |= status.InvokeRequired;
             Application.Run(form);
+            Assert.False(offThread);
             return status.Text;
         }
 
