@@ -78,7 +78,7 @@ namespace MemWord
                 }
 
                 reader.Close(); 
-                cmd.Clone();
+                cmd.Dispose();
             }
             catch (Exception e)
             {
@@ -90,7 +90,8 @@ namespace MemWord
 
         /// <summary>
         /// Runs the given SQL text as is and reads only the first row, one name/value pair per
-        /// column. Empty input returns a one-element array whose entry is null.
+        /// column, each a one-row array: [0, 0] the name, [0, 1] the value. Empty input returns a
+        /// one-element array whose entry is null.
         /// </summary>
         public string[][,] QuerySql(string strSql)
         {
@@ -109,16 +110,16 @@ namespace MemWord
                 {
                     for(int i=0; i<reader.FieldCount; i++)
                     {
-                        string[] strRec = new string[2];
-                        strRec[0] = reader.GetName(i);
-                        strRec[1] = reader[i].ToString();
+                        string[,] strRec = new string[1, 2];
+                        strRec[0, 0] = reader.GetName(i);
+                        strRec[0, 1] = reader[i].ToString();
                         records.Add(strRec);
                     }
                     break;
                 }
 
                 reader.Close();
-                cmd.Clone();
+                cmd.Dispose();
                 sqlRes = new string[records.Count][,];
                 records.CopyTo(sqlRes);
             }

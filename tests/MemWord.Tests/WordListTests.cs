@@ -250,6 +250,16 @@ namespace MemWord.Tests
                 Ui.Click(page, "picNote");
             }
             Assert.Equal("adj. 普遍存在的", meanings);
+
+            // The dictionary's other query: the first row's columns, a name and value each.
+            DictQuery dict = new DictQuery();
+            Assert.True(dict.Init());
+            using (Dialogs dialogs = new Dialogs())
+            {
+                string[][,] row = dict.QuerySql("select word, pron from mw_haici_word order by word limit 1");
+                Assert.Empty(dialogs.Texts);
+                Assert.Equal(new[] { "word", "abandon", "pron", "[əˈbændən]" }, row.SelectMany(r => r.Cast<string>()));
+            }
         }
     }
 }
