@@ -928,6 +928,13 @@ namespace MemWord
             tmpObj.bookid = tmpSel.bookid;
             tmpObj.pernum = this.learnPerDay.Text;//每天学习量
             int tmi = 0;
+            // The quota box may be left empty by Delete or Backspace; ShowBkCfg can't read that back.
+            int perNum;
+            if (!int.TryParse(tmpObj.pernum, out perNum) || perNum <= 0)
+            {
+                Tools.DlgShow("请输入数字");
+                return;
+            }
             if (this.bookCfg.type == "0")
             {
                 // Stops at the first checked button; the stored code is its index plus one.
@@ -1014,11 +1021,16 @@ namespace MemWord
             // A quota of 0 or less is no number of words either; it would divide by zero below.
             if (!int.TryParse(this.learnPerDay.Text, out i) || i <= 0)//每天学习
             {
-                if (e.KeyValue != 46 || e.KeyValue != 8)
+                if (e.KeyValue != 46 && e.KeyValue != 8)
                 {
                     Tools.DlgShow("请输入数字");
                     // Non-numeric input falls back to the saved daily quota.
                     i = int.Parse(this.bookCfg.pernum);
+                }
+                else
+                {
+                    // Delete or Backspace may leave the box empty while the quota is retyped.
+                    return;
                 }
             }
             else if (i > wordCount)

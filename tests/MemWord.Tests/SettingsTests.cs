@@ -81,6 +81,14 @@ namespace MemWord.Tests
                 Assert.Equal("超过书籍总词汇量", dialogs.Texts[2]);
                 Assert.Equal("125", Control<TextBox>("learnPerDay").Text);
                 Assert.Equal("1", Control<TextBox>("learnDays").Text);
+
+                // Backspace may empty the box to retype it, but an empty quota isn't saved.
+                Ui.TypeKeys(page, "learnPerDay", "", Keys.Back);
+                Assert.Equal(3, dialogs.Texts.Length);
+                Assert.Equal("", Control<TextBox>("learnPerDay").Text);
+                Ui.Click(page, "picSave");
+                Assert.Equal("请输入数字", dialogs.Texts[3]);
+                Assert.True(page.Visible);
             }
         }
 

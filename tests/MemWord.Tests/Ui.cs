@@ -95,10 +95,10 @@ namespace MemWord.Tests
         }
 
         /// <summary>Types the text into the named box of the form, ending with a key's release.</summary>
-        public static void TypeKeys(object form, string box, string text)
+        public static void TypeKeys(object form, string box, string text, Keys key = Keys.D0)
         {
             Type(form, box, text);
-            Call(Get<Control>(form, box), "OnKeyUp", new KeyEventArgs(Keys.D0));
+            Call(Get<Control>(form, box), "OnKeyUp", new KeyEventArgs(key));
         }
 
         /// <summary>Signs the demo user in through the sign-in window, as the program starts, on a fresh stand-in server.</summary>
