@@ -220,6 +220,9 @@ namespace MemWord
                 if (!m_bNeedSet)
                 {
                     m_bNeedSet = true;
+                    // The handlers go with the items, so a later review adds them once again.
+                    m_menuItemSet.Click -= new EventHandler(View_Click);
+                    m_menuItemCtrl.Click -= new EventHandler(View_Click);
                     // Removed in reverse of the order they were added.
                     MiniMenu.Items.Remove(m_menuItemCtrl);
                     MiniMenu.Items.Remove(m_menuItemSet);
@@ -267,8 +270,9 @@ namespace MemWord
         private void selBook_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
-            // Clicking the book already selected does nothing, so there is no reload.
-            if (menuItem.Name == NetMana.bookSel.bookid)
+            // Clicking the book already selected, or the submenu's own item, does nothing, so there
+            // is no reload.
+            if (menuItem == selBook || menuItem.Name == NetMana.bookSel.bookid)
                 return;
             else
             {

@@ -100,6 +100,10 @@ namespace MemWord.Tests
             MiniItem("BottomCenter").PerformClick();
             Assert.Equal(new Point((Screen.PrimaryScreen.Bounds.Width - mini.Width) >> 1, Screen.PrimaryScreen.WorkingArea.Height - mini.Height), mini.Location);
 
+            // The submenu's own item chooses no book.
+            MiniItem("selBook").PerformClick();
+            Assert.False(MiniItem("selBook").Checked);
+            Assert.True(MiniItem("selBook").DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Name == "1").Checked);
             MiniItem("selBook").DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Name == "3").PerformClick();
             Assert.Equal("3", NetMana.bookSel.bookid);
             Assert.Contains("bookid=3&", Flash.FlashVars);
@@ -166,6 +170,11 @@ namespace MemWord.Tests
 
             GData.learnFrm.MiniShow(true, 1);
             Assert.Equal(6, MiniMenu().Length);
+            // Back in review, one click pauses once.
+            GData.learnFrm.MiniShow(true, 2);
+            MiniMenu();
+            pause.PerformClick();
+            Assert.False(Ui.Get<bool>(Flash, "m_playing"));
         }
     }
 }
