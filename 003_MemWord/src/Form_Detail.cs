@@ -458,7 +458,7 @@ namespace MemWord
 			this.label2.Text = "至";
 			this.dateS.Format = System.Windows.Forms.DateTimePickerFormat.Short;
 			this.dateS.Location = new System.Drawing.Point(31, 20);
-			this.dateS.MaxDate = new System.DateTime(2020, 12, 31, 0, 0, 0, 0);
+			this.dateS.MaxDate = System.Windows.Forms.DateTimePicker.MaximumDateTime;
 			this.dateS.MinDate = new System.DateTime(2010, 1, 1, 0, 0, 0, 0);
 			this.dateS.Name = "dateS";
 			this.dateS.Size = new System.Drawing.Size(96, 21);
@@ -472,7 +472,7 @@ namespace MemWord
 			this.label1.Text = "自";
 			this.dateE.Format = System.Windows.Forms.DateTimePickerFormat.Short;
 			this.dateE.Location = new System.Drawing.Point(31, 48);
-			this.dateE.MaxDate = new System.DateTime(2020, 12, 31, 0, 0, 0, 0);
+			this.dateE.MaxDate = System.Windows.Forms.DateTimePicker.MaximumDateTime;
 			this.dateE.MinDate = new System.DateTime(2010, 1, 1, 0, 0, 0, 0);
 			this.dateE.Name = "dateE";
 			this.dateE.Size = new System.Drawing.Size(96, 21);
@@ -812,6 +812,7 @@ namespace MemWord
 			}
 			if (this.selState == Form_Detail.SelOrCancel.SelAll)
 			{
+				this.selState = Form_Detail.SelOrCancel.CancelAll;
 				return;
 			}
 			if (this.selState == Form_Detail.SelOrCancel.CancelAll)
@@ -843,7 +844,14 @@ namespace MemWord
 			}
 			if (e.Item.Checked)
 			{
-				if (this.m_selWords.Count == Form_Detail.All_Sel)
+				if (this.GetItemChecked(e.Item.Name))
+				{
+					// A chosen word comes back checked when its page is shown again; its new item
+					// takes the old one's place, so it is counted once and never refused.
+					this.FindAndDel(e.Item.Name);
+					this.m_selWords.Add(e.Item);
+				}
+				else if (this.m_selWords.Count == Form_Detail.All_Sel)
 				{
 					this.bCancelSel = true;
 					e.Item.Checked = false;
@@ -946,6 +954,7 @@ namespace MemWord
 		{
 			FrmCard sch = new FrmCard(wordarray);
 			sch.ShowDialog(this);
+			sch.Dispose();
 		}
 
 		private void MakeMp3(ref MemWord.PCWeb.WordData[] wordarray)
@@ -953,6 +962,7 @@ namespace MemWord
 			FrmMp3 sch = new FrmMp3(wordarray);
 			sch.m_BookName = NetMana.bookSel.bookname;
 			sch.ShowDialog(this);
+			sch.Dispose();
 		}
 
 		private void ExportTxt(ref MemWord.PCWeb.WordData[] arr)
@@ -1015,6 +1025,7 @@ namespace MemWord
 			}
 			FrmNotes sch = new FrmNotes(word);
 			sch.ShowDialog();
+			sch.Dispose();
 		}
 
 		private void btnQuery_Click(object sender, EventArgs e)

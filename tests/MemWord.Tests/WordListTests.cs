@@ -70,8 +70,10 @@ namespace MemWord.Tests
         {
             Ui.Click(page, "RedioStudiedWord");
             Assert.True(Ui.Get<GroupBox>(page, "filterTime").Visible);
-            // The pickers end in 2020, so the default range holds the words studied then.
-            Assert.Equal(14, List.Items.Count);
+            // The default range ends today: all 31 studied words, abandon of a minute ago among them.
+            int per = Ui.Get<int>(page, "Per_Num");
+            Assert.Equal(string.Format("页：(1/{0})", (31 + per - 1) / per), Shown("showPage"));
+            Assert.Equal("abandon", List.Items[0].Text);
             Assert.All(List.Items.Cast<ListViewItem>(), i => Assert.Equal("是", i.SubItems[1].Text));
 
             Ui.Get<DateTimePicker>(page, "dateS").Value = new DateTime(2020, 12, 20);
@@ -95,7 +97,7 @@ namespace MemWord.Tests
             Ui.Click(page, "picInSel");
             Assert.Equal(new[] { "abandon" }, Checked());
 
-            List.Items[0].Checked = false;
+            Ui.Click(page, "picSelAll");
             Ui.Get<ComboBox>(page, "comboBoxGrade").SelectedIndex = 3;
             Assert.Equal(new[] { "abstract", "actual" }, Checked());
 
