@@ -54,9 +54,10 @@ namespace MemWord
 
         public bool Packet()
         {
-            // Rebuilt from the working directory on every call, so calling Packet a second time on
-            // the same instance prefixes the path again.
-            m_Slience = Environment.CurrentDirectory + "\\" + m_Slience;
+            // Rebuilt from the working directory, and the time and lyrics start afresh, on every call.
+            m_Slience = Environment.CurrentDirectory + "\\silence.mp3";
+            m_TotalTime = 0.00;
+            m_lyric = "";
             if(m_wordlist == null)
                 return false;
             if (m_wordlist.Length < 1)
@@ -104,9 +105,8 @@ namespace MemWord
                     // The timestamp is taken before this repeat's audio is added, so the line
                     // marks where the repeat starts. For example, 75.25 s gives [01:15.25].
                     TimeSpan  ts1  =   new TimeSpan(  (long)(m_TotalTime*10000000) );
-                    // Only Minutes is printed, so anything from one hour on starts again at
-                    // [00:...].
-                    lr = string.Format("[{0:D2}:{1:D2}.{2:D2}]", ts1.Minutes, ts1.Seconds, ts1.Milliseconds / 10);        
+                    // The minutes count on past the hour, so 3675 s gives [61:15.00].
+                    lr = string.Format("[{0:D2}:{1:D2}.{2:D2}]", (int)ts1.TotalMinutes, ts1.Seconds, ts1.Milliseconds / 10);        
                     lr += m_wordlist[i].m_word + " " + m_wordlist[i].m_mean + "\r\n";
                     Trace.Write(lr);
                     m_lyric += lr;
@@ -348,9 +348,9 @@ namespace MemWord
                 pReq.num_channels = 2;    //输出的声道数目，默认为2
                 pReq.out_samplerate = 44100;  //输出采样率，默认原文件采样率
 
-                // The converter's return code is ignored, so true only means no exception was
-                // thrown.
-                PacketMP3.WavetoMp3(wavfile, fileName, ref pReq);
+                // The converter returns 0 once it has written the MP3.
+                if (PacketMP3.WavetoMp3(wavfile, fileName, ref pReq) != 0)
+                    return false;
             }
             catch (Exception e)
             {

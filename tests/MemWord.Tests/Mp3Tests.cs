@@ -111,6 +111,23 @@ namespace MemWord.Tests
             {
                 Assert.Equal(expected[3] + banana + silence, mp3.Properties.Duration.TotalSeconds, 1);
             }
+
+            // Past the hour the minutes count on: after a recording of 3700 s (silent frames of
+            // MPEG-2 layer III at 8 kbps, 1000 bytes a second), apple starts at [61:40.xx].
+            string hour = Path.Combine(dir, "hour.mp3");
+            byte[] frames = new byte[3700 * 1000];
+            for (int i = 0; i + 26 <= frames.Length; i += 26)
+            {
+                frames[i] = 0xFF;
+                frames[i + 1] = 0xF3;
+                frames[i + 2] = 0x10;
+                frames[i + 3] = 0xC0;
+            }
+            File.WriteAllBytes(hour, frames);
+            words[0].m_mp3path = hour;
+            Assert.True(new PacketMP3(words, 1, 1, 1, 1, file).Packet());
+            times = Times(File.ReadAllText(Path.ChangeExtension(file, ".lrc")));
+            Assert.InRange(times[1], 3700 + silence - 0.011, 3700 + silence);
         }
     }
 }
