@@ -16,7 +16,7 @@ namespace MemWord
 
         public MyGroupBox(int x, int y, int Width, int Height, string text)
         {
-            m_x = 0;
+            m_x = x;
             m_y = y;
             m_Width = Width;
             m_Height = Height;
@@ -30,6 +30,7 @@ namespace MemWord
         {
             Pen p = new Pen(Color.Silver, 1);
             this.DrawRoundRect(g, p, m_x, m_y, m_Width, m_Height, 3, this.m_text);   
+            p.Dispose();
         }
 
         /// <summary>
@@ -59,6 +60,7 @@ namespace MemWord
 
             // The caption is drawn 5 pixels above Y, so it sits across the gap in the top line.
             g.DrawString(text, fnt, Brushes.Blue, X + 8, Y - 5);
+            fnt.Dispose();
         }
     }
 

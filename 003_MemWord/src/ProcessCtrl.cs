@@ -64,7 +64,10 @@ namespace MemWord
             rect.Width = this.Width;
             rect.X = 0;
             rect.Y = 0;
-            TextureBrush brush = new TextureBrush(global::MemWord.Properties.Resources.line_bg);
+            // Each read of the resource makes a new bitmap: it is read once and disposed with the
+            // brushes, pen and font below.
+            Bitmap lineBg = global::MemWord.Properties.Resources.line_bg;
+            TextureBrush brush = new TextureBrush(lineBg);
 
             float m = 0.0f;
             // A Step below 1, or a Total of 0 or less, shows 0.00% and an empty bar.
@@ -105,8 +108,13 @@ namespace MemWord
             g.DrawRectangle(pen, 0, 0, rect.Width - 1, rect.Height - 1);
             // Stretches a one-pixel-wide column of line_bg across the fill. It is inset by one
             // pixel so the border stays visible.
-            g.DrawImage(global::MemWord.Properties.Resources.line_bg, new RectangleF(1, 1, step, rect.Height - 2), new RectangleF(0, 0, 1, global::MemWord.Properties.Resources.line_bg.Height), GraphicsUnit.Pixel);
+            g.DrawImage(lineBg, new RectangleF(1, 1, step, rect.Height - 2), new RectangleF(0, 0, 1, lineBg.Height), GraphicsUnit.Pixel);
             g.DrawString(text, font, textBrush, t);
+            brush.Dispose();
+            textBrush.Dispose();
+            pen.Dispose();
+            font.Dispose();
+            lineBg.Dispose();
         }
         #endregion
     }
