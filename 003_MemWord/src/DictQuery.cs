@@ -54,13 +54,14 @@ namespace MemWord
                 return record;
             }
 
+            SQLiteDataReader reader = null;
             try
             {
                 string strSql = "select * from mw_haici_word where word=@word";
                 SQLiteCommand cmd = new SQLiteCommand(strSql, m_conn);
                 // Passing the word as a parameter keeps it out of the SQL text.
                 cmd.Parameters.AddWithValue("@word", word ?? "");
-                SQLiteDataReader reader = cmd.ExecuteReader();
+                reader = cmd.ExecuteReader();
                 if (reader.HasRows)
                 {
                     while (reader.Read())
@@ -82,6 +83,8 @@ namespace MemWord
             }
             catch (Exception e)
             {
+                if (reader != null)
+                    reader.Close();
                 Tools.DlgShow(e.Message);
                 return record;
             }
